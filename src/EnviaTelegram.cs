@@ -94,7 +94,7 @@ namespace GeneXus.Programs {
 			AV8servicessdt.gxTpr_Baseurl = "webhook/"+StringUtil.Trim( AV10sdtConfig.gxTpr_Configtelegramid);
 			// The URL is empty because the whole path is in the base URL. The result and messages
 			// are only written to debug output.
-			new consomeservicosrest(context ).execute( AV8servicessdt, "POST", "", out  AV11result, out  AV12messages) ;
+			new servicoshttpweb(context ).execute( AV8servicessdt, "POST", "", out  AV11result, out  AV12messages) ;
 			new debug(context ).execute( AV18Pgmname+".result:"+AV11result) ;
 			this.cleanup();
 		}
