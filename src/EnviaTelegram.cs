@@ -75,9 +75,9 @@ namespace GeneXus.Programs {
 
 		void executePrivate( )
 		{
-			AV8servicessdt.gxTpr_Host = "integram.org";
-			AV8servicessdt.gxTpr_Port = 443;
-			AV8servicessdt.gxTpr_Protocol = 1;
+			AV8servicessdt.gxTpr_Host = GxContext.Setting( "TelegramHost", "integram.org");
+			AV8servicessdt.gxTpr_Port = (int)(context.localUtil.CToN( GxContext.Setting( "TelegramPort", "443"), ",", "."));
+			AV8servicessdt.gxTpr_Protocol = (short)(context.localUtil.CToN( GxContext.Setting( "TelegramProtocol", "1"), ",", "."));
 			AV8servicessdt.gxTpr_Timeout = 20;
 			// The text is inserted as is, so a quote or backslash in it will change the JSON.
 			AV8servicessdt.gxTpr_Body = StringUtil.Format( "{\"text\":\"%1\"}", AV9texto, "", "", "", "", "", "", "", "");

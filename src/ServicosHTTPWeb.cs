@@ -123,7 +123,7 @@ namespace GeneXus.Programs {
 			AV12HttpClient.Port = (int)(AV18servicesSdt.gxTpr_Port);
 			AV12HttpClient.Secure = (int)(AV18servicesSdt.gxTpr_Protocol);
 			AV12HttpClient.BaseURL = AV18servicesSdt.gxTpr_Baseurl;
-			AV12HttpClient.Timeout = (int)(AV8sdtconfig.gxTpr_Configtimeout);
+			AV12HttpClient.Timeout = (int)(AV18servicesSdt.gxTpr_Timeout);
 			// Authentication is added only when a realm is given. User and password alone are not
 			// enough.
 			if ( ! String.IsNullOrEmpty(StringUtil.RTrim( AV18servicesSdt.gxTpr_Authentication.gxTpr_Realm)) )
@@ -197,7 +197,7 @@ namespace GeneXus.Programs {
 			// without adding a message.
 			if ( ( AV12HttpClient.StatusCode == 200 ) || ( AV12HttpClient.StatusCode == 201 ) )
 			{
-				if ( AV28Httpclienterr == 0 )
+				if ( AV13httpClienteErr == 0 )
 				{
 					AV17Result = AV12HttpClient.ToString();
 					new debug(context ).execute( "Tamanho da string:"+StringUtil.Str( (decimal)(StringUtil.Len( AV17Result)), 10, 0)) ;

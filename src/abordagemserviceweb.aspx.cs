@@ -182,10 +182,11 @@ namespace GeneXus.Programs {
 				AV24texto = GXt_char3;
 				new enviatelegram(context ).execute( ref  AV24texto) ;
 			}
-			// Seeing the unknown-command text ends the run without setting isError, even though a
-			// message is added to the list.
+			// Seeing the unknown-command text ends the run as an error, with a message added to the
+			// list.
 			if ( StringUtil.StringSearch( AV14result, "Web Services : UNKNOW COMMAND", 1) > 0 )
 			{
+				AV23isError = true;
 				new messageadd(context ).execute(  "ws",  "Web Services : UNKNOW COMMAND",  1, ref  AV11Messages) ;
 				new GeneXus.Core.genexus.common.ui.SdtProgress(context).gxTpr_Description = "Web Services : UNKNOW COMMAND";
 				cleanup();
