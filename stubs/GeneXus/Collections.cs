@@ -24,12 +24,17 @@ namespace GeneXus.Utils
 		public string ToJSonString( bool includeState, bool includeNonInitialized ) { return ToJSonString(includeState); }
 		public bool FromJSonString( string json )
 		{
-			try { FromJToken(JToken.Parse(json)); return true; }
+			try
+			{
+				JToken token = JsonConvert.DeserializeObject<JToken>(json ?? "", new JsonSerializerSettings { DateParseHandling = DateParseHandling.None });
+				if ( token != null ) FromJToken(token);
+				return token != null;
+			}
 			catch ( JsonException ) { return false; }
 		}
 		internal static JToken Value( object v )
 		{
-			return v is IGxJson j ? j.ToJToken() : v == null ? JValue.CreateNull() : JToken.FromObject(v);
+			return v is IGxJson j ? j.ToJToken() : v is DateTime d ? new JValue(d.ToString("yyyy-MM-ddTHH:mm:ss")) : v == null ? JValue.CreateNull() : JToken.FromObject(v);
 		}
 		internal static object Read( JToken token, Type type, object current )
 		{

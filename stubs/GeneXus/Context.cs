@@ -25,13 +25,14 @@ namespace GeneXus.Application
 		void CloseConnections( );
 	}
 
-	public class GxContext : IGxContext
+	public partial class GxContext : IGxContext
 	{
 		IGxSession session;
 		GxDataStore dataStore;
 		public GxContext( )
 		{
 			HttpContext = System.Web.HttpContext.Current;
+			httpAjaxContext = new GxAjaxContext(this);
 		}
 		public short Gx_err { get; set; }
 		public LocalUtil localUtil { get; } = new LocalUtil();
@@ -57,9 +58,12 @@ namespace GeneXus.Application
 		{
 			if ( dataStore != null ) dataStore.Close();
 		}
+		/// <summary>The config file's settings, read once: ASP.NET may replace the config system later.</summary>
+		static readonly System.Collections.Specialized.NameValueCollection settings = new System.Collections.Specialized.NameValueCollection(ConfigurationManager.AppSettings);
+		public static readonly string ConnectionString = ConfigurationManager.ConnectionStrings["Default"]?.ConnectionString;
 		public static string Setting( string name, string def )
 		{
-			return ConfigurationManager.AppSettings[name] ?? def;
+			return settings[name] ?? def;
 		}
 	}
 
@@ -100,7 +104,7 @@ namespace GeneXus.Application
 			{
 				if ( connection == null )
 				{
-					connection = new NpgsqlConnection(ConfigurationManager.ConnectionStrings["Default"].ConnectionString);
+					connection = new NpgsqlConnection(GxContext.ConnectionString);
 					connection.Open();
 				}
 				return connection;

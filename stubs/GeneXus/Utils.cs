@@ -36,6 +36,7 @@ namespace GeneXus.Utils
 		/// <summary>The 1-based position of sub in s from start, or 0.</summary>
 		public static int StringSearch( string s, string sub, int start ) { return (s ?? "").IndexOf(sub, start - 1, StringComparison.Ordinal) + 1; }
 		public static int StrCmp( string a, string b ) { return Math.Sign(string.CompareOrdinal(RTrim(a), RTrim(b))); }
+		public static string BoolToStr( bool b ) { return b ? "true" : "false"; }
 		public static bool StrToBool( string s ) { s = Trim(s).ToLowerInvariant(); return s == "true" || s == "1"; }
 	}
 
