@@ -2,7 +2,11 @@ using System;
 using System.Configuration;
 using System.Diagnostics;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Text;
 using System.Threading;
+using System.Web;
+using System.Web.SessionState;
 using Newtonsoft.Json.Linq;
 using System.IO;
 using GeneXus.Application;
@@ -59,6 +63,33 @@ namespace AbordagemWeb.Tests
 				foreach ( string line in File.ReadAllLines(file) )
 					if ( match(JObject.Parse(line)) ) return JObject.Parse(line);
 			return null;
+		}
+
+		/// <summary>Runs one request through a handler, with the given session; a body makes it a POST.</summary>
+		public static string Request( IHttpHandler handler, HttpSessionStateContainer session, string query, string body, out HttpResponse response, string contentType = "application/x-www-form-urlencoded" )
+		{
+			const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+			var writer = new StringWriter();
+			var request = new HttpRequest("x.aspx", "http://localhost/x.aspx?" + query, query);
+			if ( body != null )
+			{
+				typeof(HttpRequest).GetField("http_method", Private).SetValue(request, "POST");
+				request.ContentType = contentType;
+				request.ContentEncoding = Encoding.UTF8;
+				typeof(HttpRequest).GetField("input_stream", Private).SetValue(request, new MemoryStream(Encoding.UTF8.GetBytes(body), 0, Encoding.UTF8.GetByteCount(body), false, true));
+			}
+			var http = new HttpContext(request, response = new HttpResponse(writer));
+			SessionStateUtility.AddHttpSessionStateToContext(http, session);
+			handler.ProcessRequest(http);
+			return writer.ToString();
+		}
+
+		/// <summary>An ASP.NET session; signed in to company T1 unless user is null.</summary>
+		public static HttpSessionStateContainer Session( string user = "vendedor", string password = "segredo" )
+		{
+			var items = new SessionStateItemCollection();
+			if ( user != null ) items["acevses.01"] = SignedIn("T1", user, password).GetSession().Get("acevses.01");
+			return new HttpSessionStateContainer("s", items, new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false);
 		}
 
 		public static string Log( ) { return File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "tests.log")); }

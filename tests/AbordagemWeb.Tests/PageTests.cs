@@ -1,8 +1,4 @@
-using System.IO;
-using System.Reflection;
-using System.Text;
 using System.Web;
-using System.Web.SessionState;
 using GeneXus.Programs;
 using Xunit;
 
@@ -10,40 +6,13 @@ namespace AbordagemWeb.Tests
 {
 	public class PageTests
 	{
-		const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-
-		/// <summary>Runs one request through a new panel's handler, with the given session.</summary>
-		static string Request( HttpSessionStateContainer session, string query, string form, out HttpResponse response )
-		{
-			var writer = new StringWriter();
-			var request = new HttpRequest("abordagemweb.aspx", "http://localhost/abordagemweb.aspx?" + query, query);
-			if ( form != null )
-			{
-				typeof(HttpRequest).GetField("http_method", Private).SetValue(request, "POST");
-				request.ContentType = "application/x-www-form-urlencoded";
-				request.ContentEncoding = Encoding.UTF8;
-				typeof(HttpRequest).GetField("input_stream", Private).SetValue(request, new MemoryStream(Encoding.UTF8.GetBytes(form), 0, Encoding.UTF8.GetByteCount(form), false, true));
-			}
-			var http = new HttpContext(request, response = new HttpResponse(writer));
-			SessionStateUtility.AddHttpSessionStateToContext(http, session);
-			new abordagemweb().ProcessRequest(http);
-			return writer.ToString();
-		}
-
-		static HttpSessionStateContainer SignedIn( string password = "segredo" )
-		{
-			var items = new SessionStateItemCollection();
-			items["acevses.01"] = Helpers.SignedIn("T1", password: password).GetSession().Get("acevses.01");
-			return new HttpSessionStateContainer("s", items, new HttpStaticObjectsCollection(), 20, true, HttpCookieMode.UseCookies, SessionStateMode.InProc, false);
-		}
-
 		const string Filled = "SDTABORDAGEM_CONTATOSCOD=C1&SDTABORDAGEM_ABORDAGEMDATA=01%2F12%2F2026&SDTABORDAGEM_ABORDAGEMHORA=10%3A30&SDTABORDAGEM_DIAS=0"
 			+ "&SDTABORDAGEM_ABORDAGEMPESSOA=Joana&SDTABORDAGEM_ABORDAGEMQTDEPNEUS=8&SDTABORDAGEM_TIPOABORDAGEM=1&SDTABORDAGEM_ABORDAGEMSTATUSABORDAGEM=2&_EventName=%27DOBTNSALVAR%27";
 
 		[Fact]
 		public void Start_ShowsTheContactTheCombosAndBothGrids( )
 		{
-			string html = Request(SignedIn(), "C1", null, out HttpResponse response);
+			string html = Helpers.Request(new abordagemweb(), Helpers.Session(), "C1", null, out HttpResponse response);
 			Assert.Contains("<h1 id=\"FORM\">Cliente Um</h1>", html);
 			Assert.Contains("name=\"vCODCLI\" value=\"C1-02\"", html);
 			Assert.Contains("(11) 5555-0101", html);
@@ -58,7 +27,7 @@ namespace AbordagemWeb.Tests
 		[Fact]
 		public void Salvar_NamesTheMissingFieldsAndKeepsTheEnteredValues( )
 		{
-			string html = Request(SignedIn(), "C1", Filled + "&SDTABORDAGEM_ABORDAGEM=&SDTABORDAGEM_ABORDAGEMDATAPROX=", out HttpResponse response);
+			string html = Helpers.Request(new abordagemweb(), Helpers.Session(), "C1", Filled + "&SDTABORDAGEM_ABORDAGEM=&SDTABORDAGEM_ABORDAGEMDATAPROX=", out HttpResponse response);
 			Assert.Contains("<li>Informe a abordagem</li>", html);
 			Assert.Contains("<li>Informe a data da pr&#243;xima visita</li>", html);
 			Assert.DoesNotContain("Informe o status", html);
@@ -70,7 +39,7 @@ namespace AbordagemWeb.Tests
 		public void Salvar_SendsTheVisitWithItsFlagsAndGoesHome( )
 		{
 			Helpers.StandIns();
-			Request(SignedIn(), "C1", Filled + "&SDTABORDAGEM_ABORDAGEM=Pedido+PAGE01&SDTABORDAGEM_ABORDAGEMDATAPROX=20%2F12%2F2026&SDTABORDAGEM_ABORDAGEMCONTPRODUTIVO=true", out HttpResponse response);
+			Helpers.Request(new abordagemweb(), Helpers.Session(), "C1", Filled + "&SDTABORDAGEM_ABORDAGEM=Pedido+PAGE01&SDTABORDAGEM_ABORDAGEMDATAPROX=20%2F12%2F2026&SDTABORDAGEM_ABORDAGEMCONTPRODUTIVO=true", out HttpResponse response);
 			Assert.Equal("/wwpbaseobjects.home.aspx", response.RedirectLocation);
 			var record = Helpers.Record(Helpers.ErpFile, r => (string)r["HISTORICOABORDAGEM"] == "Pedido PAGE01");
 			Assert.Equal("C1", (string)record["CODCLI"]);
