@@ -17,7 +17,6 @@ namespace GeneXus.Application
 		short Gx_err { get; set; }
 		LocalUtil localUtil { get; }
 		msglist GX_msglist { get; }
-		HttpContext HttpContext { get; }
 		void SetDefaultTheme( string theme );
 		void SetSubmitInitialConfig( IGxContext context );
 		IGxDataStore GetDataStore( string name );
@@ -36,7 +35,7 @@ namespace GeneXus.Application
 		}
 		public short Gx_err { get; set; }
 		public LocalUtil localUtil { get; } = new LocalUtil();
-		public msglist GX_msglist { get; set; } = new msglist();
+		public msglist GX_msglist { get; } = new msglist();
 		public HttpContext HttpContext { get; set; }
 		public void SetDefaultTheme( string theme ) { }
 		public void SetSubmitInitialConfig( IGxContext context )

@@ -95,7 +95,7 @@ namespace AbordagemWeb.Tests
 		}
 
 		[Fact]
-		public void ServicosHttpWeb_SendsHeadersAndBodyAsGivenAndReturnsTheReply( )
+		public async Task ServicosHttpWeb_SendsHeadersAndBodyAsGivenAndReturnsTheReply( )
 		{
 			var listener = new HttpListener();
 			listener.Prefixes.Add("http://127.0.0.1:18093/");
@@ -115,7 +115,7 @@ namespace AbordagemWeb.Tests
 			services.gxTpr_Headers.Add(new SdtservicesProperties { gxTpr_Key = "Content-Type", gxTpr_Value = "text/xml" }, 0);
 			Assert.Null(Run(services, "servico.apw", out string result));
 			Assert.Equal("resposta", result);
-			Assert.Equal("/base/servico.apw|abc|text/xml|<corpo>1</corpo>", served.Result);
+			Assert.Equal("/base/servico.apw|abc|text/xml|<corpo>1</corpo>", await served);
 			listener.Close();
 		}
 
