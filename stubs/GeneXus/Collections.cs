@@ -10,13 +10,7 @@ using Newtonsoft.Json.Linq;
 
 namespace GeneXus.Utils
 {
-	public interface IGxJson
-	{
-		JToken ToJToken( );
-		void FromJToken( JToken token );
-	}
-
-	public abstract class GxJsonBase : IGxJson
+	public abstract class GxJsonBase
 	{
 		public abstract JToken ToJToken( );
 		public abstract void FromJToken( JToken token );
@@ -34,12 +28,12 @@ namespace GeneXus.Utils
 		}
 		internal static JToken Value( object v )
 		{
-			return v is IGxJson j ? j.ToJToken() : v is DateTime d ? new JValue(d.ToString("yyyy-MM-ddTHH:mm:ss")) : v == null ? JValue.CreateNull() : JToken.FromObject(v);
+			return v is GxJsonBase j ? j.ToJToken() : v is DateTime d ? new JValue(d.ToString("yyyy-MM-ddTHH:mm:ss")) : v == null ? JValue.CreateNull() : JToken.FromObject(v);
 		}
 		internal static object Read( JToken token, Type type, object current )
 		{
-			if ( !typeof(IGxJson).IsAssignableFrom(type) ) return token.Type == JTokenType.Null ? current : token.ToObject(type);
-			IGxJson j = (IGxJson)(current ?? Activator.CreateInstance(type));
+			if ( !typeof(GxJsonBase).IsAssignableFrom(type) ) return token.Type == JTokenType.Null ? current : token.ToObject(type);
+			GxJsonBase j = (GxJsonBase)(current ?? Activator.CreateInstance(type));
 			j.FromJToken(token);
 			return j;
 		}
