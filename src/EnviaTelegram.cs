@@ -79,8 +79,9 @@ namespace GeneXus.Programs {
 			AV8servicessdt.gxTpr_Port = (int)(context.localUtil.CToN( GxContext.Setting( "TelegramPort", "443"), ",", "."));
 			AV8servicessdt.gxTpr_Protocol = (short)(context.localUtil.CToN( GxContext.Setting( "TelegramProtocol", "1"), ",", "."));
 			AV8servicessdt.gxTpr_Timeout = 20;
-			// The text is inserted as is, so a quote or backslash in it will change the JSON.
-			AV8servicessdt.gxTpr_Body = StringUtil.Format( "{\"text\":\"%1\"}", AV9texto, "", "", "", "", "", "", "", "");
+			// The text is written as a JSON string value, so quotes, backslashes and line breaks in it
+			// arrive as written.
+			AV8servicessdt.gxTpr_Body = StringUtil.Format( "{\"text\":%1}", JsonText( AV9texto), "", "", "", "", "", "", "", "");
 			new getsessaoweb(context ).execute( out  AV15sdtSessao) ;
 			new debug(context ).execute( AV8servicessdt.gxTpr_Body) ;
 			new dpconfigweb(context ).execute( AV15sdtSessao.gxTpr_Empresafilialcod, out  AV10sdtConfig) ;
@@ -111,6 +112,14 @@ namespace GeneXus.Programs {
 
 		protected void CloseOpenCursors()
 		{
+		}
+
+		/// <summary>
+		/// Null-safe wrapper around JsonConvert.ToString for a JSON string value, quotes included.
+		/// </summary>
+		private static string JsonText( string value )
+		{
+			return Newtonsoft.Json.JsonConvert.ToString( value ?? "");
 		}
 
 		public override void initialize( )

@@ -28,18 +28,20 @@ namespace AbordagemWeb.Tests
 		{
 			Helpers.StandIns();
 			var context = Helpers.SignedIn("T1");
-			new abordagemserviceweb(context).execute(Visit("SEND01"), out bool isError);
+			var visit = Visit("SEND01");
+			visit.gxTpr_Abordagem = "Visita \"de\" teste\nsegunda linha";
+			new abordagemserviceweb(context).execute(visit, out bool isError);
 			Assert.False(isError);
 			Assert.Contains("Abordagem Gravada com sucesso.", context.GX_msglist);
 			var record = Helpers.Record(Helpers.ErpFile, r => (string)r["CODCLI"] == "SEND01");
-			Assert.Equal("Visita de teste", (string)record["HISTORICOABORDAGEM"]);
+			Assert.Equal(visit.gxTpr_Abordagem, (string)record["HISTORICOABORDAGEM"]);
 			Assert.Equal("01/12/26 09:15", (string)record["DATACONTATO"]);
 			Assert.Equal("S", (string)record["OFERECEUSEGURO"]);
 			Assert.Equal("2", (string)record["STATUSDAABORDAGEM"]);
 			Assert.Equal("vendedor", (string)record["USUARIO"]);
 			var chat = Helpers.Record(Helpers.RelayFile, r => ((string)r["text"]).Contains("SEND01"));
 			Assert.Equal("t1", (string)chat["id"]);
-			Assert.Contains("Visita de teste", (string)chat["text"]);
+			Assert.EndsWith(": " + visit.gxTpr_Abordagem, (string)chat["text"]);
 		}
 
 		[Fact]
