@@ -133,7 +133,8 @@ namespace GeneXus.Programs {
 			AV9body = AV9body + "</ns:INSEREABORDS>" + StringUtil.NewLine();
 			AV9body = AV9body + "</soapenv:Body>" + StringUtil.NewLine();
 			AV9body = AV9body + "</soapenv:Envelope>" + StringUtil.NewLine();
-			// XmlText escapes <, >, &, quotes and apostrophes so user text cannot break the XML.
+			// XmlText escapes <, >, &, quotes and apostrophes so user text cannot break the XML, and
+			// [ so that it cannot be taken for a placeholder by a later step.
 			// Null becomes an empty element.
 			AV9body = StringUtil.StringReplace( AV9body, "[user]", XmlText( AV10sdtSessao.gxTpr_Userid));
 			AV9body = StringUtil.StringReplace( AV9body, "[pass]", XmlText( AV10sdtSessao.gxTpr_Password));
@@ -184,11 +185,11 @@ namespace GeneXus.Programs {
 		}
 
 		/// <summary>
-		/// Null-safe wrapper around SecurityElement.Escape for XML element text.
+		/// Null-safe wrapper around SecurityElement.Escape for XML element text; [ becomes &#91;.
 		/// </summary>
 		private static string XmlText( string value )
 		{
-			return (value == null) ? "" : System.Security.SecurityElement.Escape( value);
+			return (value == null) ? "" : System.Security.SecurityElement.Escape( value).Replace( "[", "&#91;");
 		}
 
 		public override void initialize( )

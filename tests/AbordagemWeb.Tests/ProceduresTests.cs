@@ -13,19 +13,19 @@ namespace AbordagemWeb.Tests
 		[Fact]
 		public void BodyAbordagemWeb_EscapesEncodesAndMasksThePasswordOnlyInTheLog( )
 		{
-			var sessao = new SdtsdtSessao { gxTpr_Userid = "u<1>", gxTpr_Password = "pw&\"9b" };
+			var sessao = new SdtsdtSessao { gxTpr_Userid = "u<1>", gxTpr_Password = "pw&\"[9b" };
 			var abordagem = new SdtsdtAbordagem
 			{
-				gxTpr_Contatoscod = "C1", gxTpr_Loja = "01", gxTpr_Abordagem = "  troca <urgente> & pneus  ",
+				gxTpr_Contatoscod = "C1", gxTpr_Loja = "01", gxTpr_Abordagem = "  troca <urgente> & pneus [loja]  ",
 				gxTpr_Abordagemdata = new DateTime(2024, 3, 5), gxTpr_Abordagemhora = DateTimeUtil.ResetDate(new DateTime(2000, 1, 1, 14, 30, 45)),
 				gxTpr_Dias = 30, gxTpr_Abordagemqtdepneus = 7, gxTpr_Abordagemcontprodutivo = true, gxTpr_Abordagemofeconsorcio = true,
 			};
 			new bodyabordagemweb(new GxContext()).execute(sessao, abordagem, out string body);
 
 			Assert.Contains("<ns:_CUSERID>u&lt;1&gt;</ns:_CUSERID>", body);
-			Assert.Contains("<ns:_CSENHA>pw&amp;&quot;9b</ns:_CSENHA>", body);
+			Assert.Contains("<ns:_CSENHA>pw&amp;&quot;&#91;9b</ns:_CSENHA>", body);
 			Assert.Contains("<ns:USUARIO>u&lt;1&gt;</ns:USUARIO>", body);
-			Assert.Contains("<ns:HISTORICOABORDAGEM>troca &lt;urgente&gt; &amp; pneus</ns:HISTORICOABORDAGEM>", body);
+			Assert.Contains("<ns:HISTORICOABORDAGEM>troca &lt;urgente&gt; &amp; pneus &#91;loja]</ns:HISTORICOABORDAGEM>", body);
 			Assert.Contains("<ns:CONTATOPRODUTIVO>1</ns:CONTATOPRODUTIVO>", body);
 			Assert.Contains("<ns:OFERECEUCONSORCIO>S</ns:OFERECEUCONSORCIO>", body);
 			Assert.Contains("<ns:OFERECEUSEGURO>N</ns:OFERECEUSEGURO>", body);
@@ -36,7 +36,7 @@ namespace AbordagemWeb.Tests
 			string log = Helpers.Log();
 			Assert.Contains("BodyAbordagemWeb:", log);
 			Assert.Contains("<ns:_CSENHA>****</ns:_CSENHA>", log);
-			Assert.DoesNotContain("pw&amp;&quot;9b", log);
+			Assert.DoesNotContain("pw&amp;&quot;&#91;9b", log);
 		}
 
 		[Fact]
