@@ -255,9 +255,9 @@ namespace GeneXus.Programs {
          WBField( edtavSdtabordagem_abordagempessoa_Internalname, "Pessoa de contato") ;
          GxWebStd.gx_single_line_edit( context, edtavSdtabordagem_abordagempessoa_Internalname, StringUtil.RTrim( AV7sdtAbordagem.gxTpr_Abordagempessoa), edtavSdtabordagem_abordagempessoa_Enabled, 1, "text");
          WBField( divUnnamedtable7_Internalname, "Ofertas") ;
-         GxWebStd.gx_checkbox_ctrl( context, chkavSdtabordagem_abordagemofeconsorcio, chkavSdtabordagem_abordagemofeconsorcio_Internalname, AV7sdtAbordagem.gxTpr_Abordagemofeconsorcio, "true");
-         GxWebStd.gx_checkbox_ctrl( context, chkavSdtabordagem_abordagemofeseguro, chkavSdtabordagem_abordagemofeseguro_Internalname, AV7sdtAbordagem.gxTpr_Abordagemofeseguro, "true");
-         GxWebStd.gx_checkbox_ctrl( context, chkavSdtabordagem_abordagemcontprodutivo, chkavSdtabordagem_abordagemcontprodutivo_Internalname, AV7sdtAbordagem.gxTpr_Abordagemcontprodutivo, "true");
+         GxWebStd.gx_checkbox_ctrl( context, chkavSdtabordagem_abordagemofeconsorcio, chkavSdtabordagem_abordagemofeconsorcio_Internalname, AV7sdtAbordagem.gxTpr_Abordagemofeconsorcio, "true", "Ofereceu Consórcio");
+         GxWebStd.gx_checkbox_ctrl( context, chkavSdtabordagem_abordagemofeseguro, chkavSdtabordagem_abordagemofeseguro_Internalname, AV7sdtAbordagem.gxTpr_Abordagemofeseguro, "true", "Ofereceu Seguro");
+         GxWebStd.gx_checkbox_ctrl( context, chkavSdtabordagem_abordagemcontprodutivo, chkavSdtabordagem_abordagemcontprodutivo_Internalname, AV7sdtAbordagem.gxTpr_Abordagemcontprodutivo, "true", "Contato Produtivo");
          WBField( cmbavSdtabordagem_abordagemmesseguro_Internalname, "Mês de vencimento do seguro") ;
          GxWebStd.gx_combobox_ctrl1( context, cmbavSdtabordagem_abordagemmesseguro, cmbavSdtabordagem_abordagemmesseguro_Internalname, StringUtil.RTrim( AV7sdtAbordagem.gxTpr_Abordagemmesseguro));
          WBField( edtavSdtabordagem_abordagemnomeseg_Internalname, "Seguradora") ;

@@ -313,10 +313,10 @@ namespace GeneXus.WebControls
 				html.Append("<option value=\"" + A(i.Key) + "\"" + (StringUtil.StrCmp(i.Key, value) == 0 ? " selected" : "") + ">" + HttpUtility.HtmlEncode(i.Value) + "</option>");
 			context.WriteHtmlText(html.Append("</select>").ToString());
 		}
-		/// <summary>A checkbox that posts checkedValue when ticked.</summary>
-		public static void gx_checkbox_ctrl( GxContext context, GXCheckbox box, string name, bool value, string checkedValue )
+		/// <summary>A checkbox that posts checkedValue when ticked, labelled with caption.</summary>
+		public static void gx_checkbox_ctrl( GxContext context, GXCheckbox box, string name, bool value, string checkedValue, string caption )
 		{
-			context.WriteHtmlText("<label><input type=\"checkbox\" id=\"" + name + "\" name=\"" + name + "\" value=\"" + A(checkedValue) + "\"" + (value ? " checked" : "") + (box.Enabled == 1 ? "" : " disabled") + "> " + HttpUtility.HtmlEncode(box.Caption) + "</label>");
+			context.WriteHtmlText("<label><input type=\"checkbox\" id=\"" + name + "\" name=\"" + name + "\" value=\"" + A(checkedValue) + "\"" + (value ? " checked" : "") + (box.Enabled == 1 ? "" : " disabled") + "> " + HttpUtility.HtmlEncode(caption) + "</label>");
 		}
 		/// <summary>A submit button that posts its event name.</summary>
 		public static void gx_button_ctrl( GxContext context, string name, string caption, string eventName )

@@ -21,6 +21,9 @@ namespace AbordagemWeb.Tests
 			Assert.Contains("<option value=\"2\">Conclu&#237;da</option>", html);
 			Assert.Contains("<option value=\"NI\">Nega Informar</option>", html);
 			Assert.Contains("Levar cat&#225;logo de pneus agr&#237;colas", html);
+			Assert.Contains("> Ofereceu Cons&#243;rcio</label>", html);
+			Assert.Contains("> Ofereceu Seguro</label>", html);
+			Assert.Contains("> Contato Produtivo</label>", html);
 			Assert.True(html.IndexOf(">primeira<") < html.IndexOf(">segunda<") && html.IndexOf(">primeira<") > 0);
 		}
 
