@@ -173,15 +173,6 @@ namespace GeneXus.Programs {
 				new errosbc(context ).execute( AV12Messages2) ;
 				AV23isError = true;
 			}
-			else
-			{
-				// The chat notification on this branch only means the request brought back no
-				// transport error; the success check below can still fail.
-				GXt_char3 = AV24texto;
-				new formatatexto(context ).execute( AV17sdtsessao, AV22sdtAbordagem, out  GXt_char3) ;
-				AV24texto = GXt_char3;
-				new enviatelegram(context ).execute( ref  AV24texto) ;
-			}
 			// Seeing the unknown-command text ends the run as an error, with a message added to the
 			// list.
 			if ( StringUtil.StringSearch( AV14result, "Web Services : UNKNOW COMMAND", 1) > 0 )

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
+using System.Threading;
 using System.Threading.Tasks;
 using GeneXus.Application;
 using GeneXus.Programs;
@@ -42,6 +43,8 @@ namespace AbordagemWeb.Tests
 			var chat = Helpers.Record(Helpers.RelayFile, r => ((string)r["text"]).Contains("SEND01"));
 			Assert.Equal("t1", (string)chat["id"]);
 			Assert.EndsWith(": " + visit.gxTpr_Abordagem, (string)chat["text"]);
+			Thread.Sleep(1000);
+			Assert.Single(File.ReadAllLines(Helpers.RelayFile), line => line.Contains("SEND01"));
 		}
 
 		[Fact]
@@ -66,6 +69,8 @@ namespace AbordagemWeb.Tests
 			Assert.True(isError);
 			Assert.DoesNotContain("Abordagem Gravada com sucesso.", context.GX_msglist);
 			Assert.Equal(empresa == "T1", context.GX_msglist.Contains("Erro de acesso ao webservice."));
+			Thread.Sleep(1000);
+			Assert.DoesNotContain("REFUSED01", File.ReadAllText(Helpers.RelayFile));
 		}
 
 		static SdtservicesSdt Services( string host, int port, string baseurl )
