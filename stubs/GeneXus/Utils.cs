@@ -24,13 +24,11 @@ namespace GeneXus.Utils
 		{
 			return Str(value, len, dec).Replace(".", decSep);
 		}
-		/// <summary>Puts the parameters in place of %1 to %9.</summary>
+		/// <summary>Puts the parameters in place of the format's %1 to %9, in one pass, so a %n inside a parameter stays.</summary>
 		public static string Format( string fmt, string p1, string p2, string p3, string p4, string p5, string p6, string p7, string p8, string p9 )
 		{
 			string[] p = { p1, p2, p3, p4, p5, p6, p7, p8, p9 };
-			for ( int i = 9; i >= 1; i-- )
-				fmt = fmt.Replace("%" + i, p[i - 1]);
-			return fmt;
+			return System.Text.RegularExpressions.Regex.Replace(fmt, "%[1-9]", m => p[m.Value[1] - '1'] ?? "");
 		}
 		public static string StringReplace( string s, string from, string to ) { return (s ?? "").Replace(from, to ?? ""); }
 		/// <summary>The 1-based position of sub in s from start, or 0.</summary>

@@ -30,7 +30,7 @@ namespace AbordagemWeb.Tests
 			Helpers.StandIns();
 			var context = Helpers.SignedIn("T1");
 			var visit = Visit("SEND01");
-			visit.gxTpr_Abordagem = "Visita \"de\" teste\nsegunda linha";
+			visit.gxTpr_Abordagem = "Visita \"de\" teste, 50%1\nsegunda linha";
 			new abordagemserviceweb(context).execute(visit, out bool isError);
 			Assert.False(isError);
 			Assert.Contains("Abordagem Gravada com sucesso.", context.GX_msglist);
