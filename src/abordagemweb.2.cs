@@ -108,7 +108,7 @@ namespace GeneXus.Programs {
 				{
 					AV7sdtAbordagem.gxTpr_Abordagemdata = context.localUtil.CToD( cgiGet( edtavSdtabordagem_abordagemdata_Internalname), 2);
 				}
-				if ( context.localUtil.VCDate( cgiGet( edtavSdtabordagem_abordagemhora_Internalname), 2) == 0 )
+				if ( context.localUtil.VCDateTime( cgiGet( edtavSdtabordagem_abordagemhora_Internalname), 2) == 0 )
 				{
 					GX_msglist.addItem(context.GetMessage( "GXM_badtime", ""), 1, "SDTABORDAGEM_ABORDAGEMHORA");
 					GX_FocusControl = edtavSdtabordagem_abordagemhora_Internalname;
