@@ -57,7 +57,7 @@ namespace GeneXus.Programs {
 			objenviatelegram.context.SetSubmitInitialConfig(context);
 			objenviatelegram.initialize();
 			ThreadPool.QueueUserWorkItem(PropagateCulture(new System.Threading.WaitCallback(executePrivateCatch)), objenviatelegram);
-			aP0_texto=this.AV9texto;
+			aP0_texto=objenviatelegram.AV9texto;
 		}
 
 		private void executePrivateCatch( object stateInfo )
