@@ -95,8 +95,8 @@ namespace GeneXus.Utils
 		/// <summary>1 when s is empty or a valid date; else 0.</summary>
 		public int VCDate( string s, int dateFmt )
 		{
-			bool ok = DateTime.TryParseExact(StringUtil.Trim(s), new[] { "dd/MM/yyyy", "dd/MM/yy", "yyyy-MM-dd" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime d);
-			return (ok || StringUtil.Trim(s) == "") ? 1 : 0;
+			Parse(s, out bool ok);
+			return ((ok && ! s.Contains(":")) || StringUtil.Trim(s) == "") ? 1 : 0;
 		}
 		/// <summary>1 when s is empty or a valid date, time or date and time; else 0.</summary>
 		public int VCDateTime( string s, int dateFmt )
