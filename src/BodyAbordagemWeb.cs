@@ -234,9 +234,9 @@ namespace GeneXus.Programs {
 				}
 				bodyabordagemweb worker = new bodyabordagemweb(context);
 				worker.IsMain = RunAsMain;
-				SdtsdtSessao sdtsdtSDTISPSessao_in = sdtSessao.sdt ;
-				SdtsdtAbordagem sdtsdtSDTISPAbordagem_in = sdtAbordagem.sdt ;
-				worker.execute(sdtsdtSDTISPSessao_in,sdtsdtSDTISPAbordagem_in,out 				body);
+				SdtsdtSessao gxsdtSessao = sdtSessao.sdt ;
+				SdtsdtAbordagem gxsdtAbordagem = sdtAbordagem.sdt ;
+				worker.execute(gxsdtSessao,gxsdtAbordagem,out 				body);
 				worker.cleanup();
 			}
 			catch ( Exception e )

@@ -75,8 +75,7 @@ namespace GeneXus.Programs {
 		{
 			try
 			{
-				abordagemserviceweb stateInfoAsAbordagemserviceweb = (abordagemserviceweb)stateInfo;
-				stateInfoAsAbordagemserviceweb.executePrivate();
+				((abordagemserviceweb)stateInfo).executePrivate();
 			}
 			catch (Exception e)
 			{

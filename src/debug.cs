@@ -54,8 +54,7 @@ namespace GeneXus.Programs
 		{
 			try
 			{
-				debug stateInfoAsDebug = (debug)stateInfo;
-				stateInfoAsDebug.executePrivate();
+				((debug)stateInfo).executePrivate();
 			}
 			catch (Exception e)
 			{

@@ -67,8 +67,7 @@ namespace GeneXus.Programs {
 		{
 			try
 			{
-				setabordagensweb stateInfoAsSetabordagensweb = (setabordagensweb)stateInfo;
-				stateInfoAsSetabordagensweb.executePrivate();
+				((setabordagensweb)stateInfo).executePrivate();
 			}
 			catch (Exception e)
 			{
